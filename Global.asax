@@ -1,0 +1,1 @@
+<%@ Application Inherits="NextWay.Directory.Web.MvcApplication" %>
